@@ -38,10 +38,10 @@ namespace SDOv32
             this.SetWorkspace(sdo.Workspace, sdo.Engine);
         }
 
-        public void SetWorkspace(SageDataObject320.WorkSpace ws, SageDataObject320.SDOEngine sdo)
+        public void SetWorkspace(SageDataObject320.WorkSpace ws, SageDataObject320.SDOEngine engine)
         {
             this.workspace = ws;
-            this.engine = sdo;
+            this.engine = engine;
             this.salesRecord = (SageDataObject320.SalesRecord)ws.CreateObject("SalesRecord");
         }
 

@@ -53,10 +53,10 @@ namespace SDOv32
         /// Replaces any earlier binding and creates a fresh cursor, so the current position and any
         /// pending edit are lost.
         /// </summary>
-        public void SetWorkspace(SageDataObject320.WorkSpace ws, SageDataObject320.SDOEngine sdo)
+        public void SetWorkspace(SageDataObject320.WorkSpace ws, SageDataObject320.SDOEngine engine)
         {
             this.workspace = ws;
-            this.engine = sdo;
+            this.engine = engine;
             // Throws if ws is null or the cast fails; the fields above are already overwritten by
             // then.
             this.purchaseRecord = (SageDataObject320.PurchaseRecord)ws.CreateObject("PurchaseRecord");
