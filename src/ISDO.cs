@@ -36,8 +36,8 @@ namespace SDOv32
         IInvoiceHeader GetInvoiceHeader();
 
         /// <summary>
-        /// Tax code and department arrive as int while IInvoiceLine stores them as Int16, so values
-        /// above 32767 do not fit there.
+        /// Tax code and department arrive as int while IInvoiceItemLine stores them as Int16, so
+        /// values above 32767 do not fit there.
         /// </summary>
         [DispId(8)]
         bool PostPurchaseInvoice(string accountRef, DateTime dueDate, string details, string invNo, double netAmt, double taxAmt, string nomCode, int taxCode, int deptCode);
